@@ -127,9 +127,8 @@ public class GZPokerAI : MonoBehaviour
             if (ptr.Next == null)
                 ptr.Next = root;
         }
-        // Returns the node for curDir. This is null if curDir is not at index 1 or later,
-        // including when it is at index 0, which is root. Callers then dereference null.
-        return retPlayer;
+        // Returns the node for curDir, which is root when curDir is the first player's dir.
+        return curDir == curPlayerDir ? root : retPlayer;
     }
 
     /// <summary>
@@ -318,7 +317,7 @@ public class GZPokerAI : MonoBehaviour
         List<AIPattern> ret = new List<AIPattern>();
 
         //自己牌可能性
-        List<Pattern> handsMatchs = GetMinHandsMatch(player.HandCard, new List<Pattern>());
+        List<Pattern> handsMatchs = GetMinHandsMatch(player.HandCard.Clone(), new List<Pattern>());
 
         //其他玩家所有牌组合
         List<Pattern> oppMatchs = new List<Pattern>();

@@ -1,0 +1,55 @@
+using SLua;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class GameBindingTests
+{
+    [Theory]
+    [InlineData("blue", 0f, 0f, 1f)]
+    [InlineData("missing", 1f, 1f, 1f)]
+    public void HolderLookupAndCanvasRatioFromLua(string key, float r, float g, float b)
+    {
+        var holder = new GameObject("colors").AddComponent<GZColorHolder>();
+        holder.dic = new[]
+        {
+            new ColorDic { key = "red", color = new Color(1f, 0f, 0f, 1f) },
+            new ColorDic { key = "blue", color = new Color(0f, 0f, 1f, 1f) },
+        };
+        Screen.SetResolution(1920, 1080, false);
+        var state = new LuaState();
+        try
+        {
+            state["holder"] = holder;
+            state["key"] = key;
+            var color = (Color)state.doString("return holder:GetColorByKey(key)");
+            Assert.Equal(new Color(r, g, b, 1f), color);
+
+            // 16:9 lies between 4:3 (1, match height) and 2436:1125 (0, match width)
+            var ratio = state.doString("return CanvasAdapt.CalculateRatio(2436, 1125, 4, 3)");
+            Assert.Equal(0.4658, (double)ratio, 3);
+        }
+        finally
+        {
+            state.Dispose();
+        }
+    }
+
+    [Fact]
+    public void LocalizationTextSetTextFromLua()
+    {
+        var go = new GameObject("label");
+        var label = go.AddComponent<GZLocalizationText>();
+        var state = new LuaState();
+        try
+        {
+            state["label"] = label;
+            state.doString("label:SetText('Xin chào')");
+            Assert.Equal("Xin chào", go.GetComponent<Text>().text);
+        }
+        finally
+        {
+            state.Dispose();
+        }
+    }
+}
