@@ -30,23 +30,5 @@ namespace SLua
             s.Pop(1);
             return false;
         }
-
-        public object call(params object[] args)
-        {
-            var s = state.lua;
-            int top = s.GetTop();
-            s.RawGetInteger(LuaRegistry.Index, reference);
-            foreach (var a in args)
-                LuaObject.pushValue(L, a);
-            if (s.PCall(args.Length, 1, 0) != LuaStatus.OK)
-            {
-                string msg = s.ToString(-1, false);
-                s.SetTop(top);
-                throw new LuaException(msg);
-            }
-            object r = LuaObject.toObject(L, -1);
-            s.SetTop(top);
-            return r;
-        }
     }
 }

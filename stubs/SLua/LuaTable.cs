@@ -26,17 +26,7 @@ namespace SLua
             return r;
         }
 
-        void Set(object key, object value)
-        {
-            var s = state.lua;
-            s.RawGetInteger(LuaRegistry.Index, reference);
-            LuaObject.pushValue(state.L, key);
-            LuaObject.pushValue(state.L, value);
-            s.SetTable(-3);
-            s.Pop(1);
-        }
-
-        public object this[string key] { get { return Get(key); } set { Set(key, value); } }
-        public object this[int i] { get { return Get(i); } set { Set(i, value); } }
+        public object this[string key] { get { return Get(key); } }
+        public object this[int i] { get { return Get(i); } }
     }
 }
