@@ -1,5 +1,4 @@
 using System.Net;
-using System.Net.Sockets;
 using BestHTTP;
 using SLua;
 using UnityEngine;
@@ -17,15 +16,6 @@ public class HttpRequestTests
         req:AddField('card', 'ace of hearts')
         req:AddHeader('X-Seat', 'north')
         req:Send()";
-
-    static int FreePort()
-    {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        return port;
-    }
 
     static void Post(LuaState lua, int port)
     {
@@ -45,7 +35,7 @@ public class HttpRequestTests
     [Fact]
     public async Task PostReachesListenerWithFieldAndHeaderAndCallsBackOnMainThread()
     {
-        int port = FreePort();
+        int port = Loopback.FreePort();
         using var listener = new HttpListener();
         listener.Prefixes.Add($"http://127.0.0.1:{port}/");
         listener.Start();
@@ -85,7 +75,7 @@ public class HttpRequestTests
         var lua = new LuaState();
         try
         {
-            Post(lua, FreePort());
+            Post(lua, Loopback.FreePort());
             RunFramesUntilDone(lua);
             Assert.Equal((long)HTTPRequestStates.Error, lua["state"]);
             Assert.IsAssignableFrom<Exception>(lua["err"]);

@@ -1,5 +1,4 @@
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using SLua;
 using UnityEngine;
@@ -7,15 +6,6 @@ using Xunit;
 
 public class WebDownloadTests
 {
-    static int FreePort()
-    {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        return port;
-    }
-
     // Starts the request in Lua, runs frames until it is done, then returns what the script reads.
     static object FetchFromLua(LuaState state, string url, string start, string read)
     {
@@ -35,7 +25,7 @@ public class WebDownloadTests
     [InlineData(404, "HTTP/1.1 404 Not Found")]
     public void BufferHandlerHoldsServedText(int status, string error)
     {
-        int port = FreePort();
+        int port = Loopback.FreePort();
         var listener = new HttpListener();
         listener.Prefixes.Add($"http://127.0.0.1:{port}/");
         listener.Start();
@@ -69,7 +59,7 @@ public class WebDownloadTests
         var state = new LuaState();
         try
         {
-            var got = FetchFromLua(state, $"http://127.0.0.1:{FreePort()}/",
+            var got = FetchFromLua(state, $"http://127.0.0.1:{Loopback.FreePort()}/",
                 "req = UnityWebRequest.Get(url)",
                 "return req.error");
             Assert.Equal("Cannot connect to destination host", got);
