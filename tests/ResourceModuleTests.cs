@@ -88,12 +88,12 @@ public class ResourceModuleTests : IDisposable
     [InlineData("LoadBundleAsync")]
     public void LoadBundleCallsBackWithTheBundleOrFalse(string load)
     {
-        Put(app, "ui.k", "bundle bytes");
+        Put(app, "ui.bundle", "bundle bytes");
         var got = (LuaTable)lua.doString($@"
             local got = {{}}
-            ResourceModule.{load}(ResourceModule.GetAssetBundlePath('rmtest/{{0}}', 'ui'),
+            ResourceModule.{load}(ResourceModule.GetAssetBundlePath('rmtest/{{0}}.bundle', 'ui'),
                 function(ok, asset) got.ok, got.asset = ok, asset end)
-            ResourceModule.{load}('rmtest/none.k', function(ok, asset) got.missOk, got.missAsset = ok, asset end)
+            ResourceModule.{load}('rmtest/none.bundle', function(ok, asset) got.missOk, got.missAsset = ok, asset end)
             return got");
         if (load == "LoadBundleAsync")
         {

@@ -34,7 +34,6 @@ namespace KEngine
             Custom,
         }
 
-        const string AssetBundleExt = ".k";
         static string documentResourcesFolder;
         static KResourceModule instance;
 
@@ -99,7 +98,7 @@ namespace KEngine
 
         public static string GetAssetBundlePath(string path, params object[] formats)
         {
-            return string.Format(path + AssetBundleExt, formats);
+            return string.Format(path, formats);
         }
 
         public static bool TryGetInAppStreamingUrl(string url, bool withFileProtocol, out string newUrl)
