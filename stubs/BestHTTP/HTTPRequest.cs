@@ -186,8 +186,7 @@ namespace BestHTTP
                         : HTTPRequestStates.Error;
                 }
             }
-            if (DisposeUploadStream)
-                UploadStream?.Dispose();
+            Dispose();
             UnityEngine.Host.QueueOnMainThread(() =>
             {
                 State = state;
