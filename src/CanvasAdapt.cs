@@ -61,15 +61,15 @@ public class CanvasAdapt : MonoBehaviour {
     {
         float ratio = Screen.width * 1f / Screen.height;
 
-        // ret is linear in the screen aspect: 1 (match height) at minWidth/minHeight and 0 (match
-        // width) at maxWidth/maxHeight. With the defaults, 4:3 gives 1, 2436/1125 gives 0 and 16:9
-        // gives about 0.47. Aspects past either end go beyond 0 or 1.
+        // ret is linear in the screen aspect: 0 (match width) at minWidth/minHeight and 1 (match
+        // height) at maxWidth/maxHeight. With the defaults, 4:3 gives 0, 2436/1125 gives 1 and 16:9
+        // gives about 0.53. Aspects past either end go beyond 0 or 1.
         float minRationsh1 = maxWidth / maxHeight;
         float minRationsh2 = minWidth / minHeight;
 
         // 0 = 宽度对齐 ; 1 = 高度对齐
 
-        float ret = (1.0f * (ratio - minRationsh1) + 0.0f * (minRationsh2 - ratio)) / (minRationsh2 - minRationsh1);
+        float ret = (1.0f * (minRationsh2 - ratio) + 0.0f * (ratio - minRationsh1)) / (minRationsh2 - minRationsh1);
 
         return ret;
     }

@@ -118,10 +118,10 @@ public class EngineComponentTests
     }
 
     [Theory]
-    [InlineData(1024, 768, RuntimePlatform.LinuxPlayer, 1f, false)]
-    [InlineData(2436, 1125, RuntimePlatform.LinuxPlayer, 0f, false)]
-    [InlineData(2436, 1125, RuntimePlatform.IPhonePlayer, 0f, true)]
-    [InlineData(1920, 1080, RuntimePlatform.IPhonePlayer, 0.47f, false)]
+    [InlineData(1024, 768, RuntimePlatform.LinuxPlayer, 0f, false)]
+    [InlineData(2436, 1125, RuntimePlatform.LinuxPlayer, 1f, false)]
+    [InlineData(2436, 1125, RuntimePlatform.IPhonePlayer, 1f, true)]
+    [InlineData(1920, 1080, RuntimePlatform.IPhonePlayer, 0.53f, false)]
     public void CanvasAdaptMatchAndRoot(int width, int height, RuntimePlatform platform, float match, bool notchRoot)
     {
         Screen.SetResolution(width, height, false);

@@ -25,9 +25,9 @@ public class GameBindingTests
             var color = (Color)state.doString("return holder:GetColorByKey(key)");
             Assert.Equal(new Color(r, g, b, 1f), color);
 
-            // 16:9 lies between 4:3 (1, match height) and 2436:1125 (0, match width)
+            // 16:9 lies between 4:3 (0, match width) and 2436:1125 (1, match height)
             var ratio = state.doString("return CanvasAdapt.CalculateRatio(2436, 1125, 4, 3)");
-            Assert.Equal(0.4658, (double)ratio, 3);
+            Assert.Equal(0.5342, (double)ratio, 3);
         }
         finally
         {
