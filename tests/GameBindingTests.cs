@@ -52,4 +52,32 @@ public class GameBindingTests
             state.Dispose();
         }
     }
+
+    [Fact]
+    public void HolderValuesReadFieldsInLuaAndGoBackAsThemselves()
+    {
+        var vectors = new GameObject("seats").AddComponent<GZVector3Holder>();
+        vectors.dic = new[] { new Vector3Dic { key = "seat2", vector3 = new Vector3(1.5f, -2f, 3f) } };
+        var colors = new GameObject("colors").AddComponent<GZColorHolder>();
+        var felt = new Color(0f, 0.5f, 0.25f, 1f);
+        colors.dic = new[] { new ColorDic { key = "felt", color = felt } };
+        var banner = new GameObject("banner").AddComponent<MaxBannerUnit>();
+        var state = new LuaState();
+        try
+        {
+            state["vh"] = vectors;
+            state["ch"] = colors;
+            state["banner"] = banner;
+            var read = state.doString(@"local v, c = vh:GetVector3ByKey('seat2'), ch:GetColorByKey('felt')
+banner.backgroundColor = c
+return table.concat({v.x, v.y, v.z, c.r, c.g, c.b, c.a, tostring(v.w)}, ' ')");
+            Assert.Equal("1.5 -2.0 3.0 0.0 0.5 0.25 1.0 nil", read);
+            Assert.Equal(felt, banner.backgroundColor);
+        }
+        finally
+        {
+            UnityEngine.Object.Destroy(banner.gameObject);
+            state.Dispose();
+        }
+    }
 }

@@ -91,7 +91,7 @@ namespace SLua
                 s.Remove(-2);
             }
             else
-                st.PushRt(s, "plain");
+                st.PushRt(s, o is UnityEngine.Vector3 || o is UnityEngine.Color ? "value" : "plain");
             s.SetMetaTable(-2);
             s.PushCopy(-1);
             s.RawSetInteger(-3, id);

@@ -27,9 +27,9 @@ namespace SLua
         internal readonly Dictionary<(LuaFunction, Type), Delegate> delegates = new Dictionary<(LuaFunction, Type), Delegate>();
 
         // Runtime helpers kept in the registry table `rt`: wrap, finish, setglobal, traceback,
-        // the weak userdata cache and the function-to-reference map.
+        // the plain and value metatables, the weak userdata cache and the function-to-reference map.
         const string Boot = @"
-local gc, tostr = ...
+local gc, tostr, field = ...
 local error, rawget, setmetatable, tostring, type = error, rawget, setmetatable, tostring, type
 local rt = {}
 local function ret(ok, ...)
@@ -92,6 +92,7 @@ function rt.finish(c)
   return mt
 end
 rt.plain = {__gc = gc, __tostring = tostr}
+rt.value = {__gc = gc, __tostring = tostr, __index = field}
 rt.cache = setmetatable({}, {__mode = 'v'})
 rt.fref = setmetatable({}, {__mode = 'k'})
 function rt.traceback(msg) return debug.traceback(tostring(msg), 2) end
@@ -110,7 +111,8 @@ return rt
                 throw new LuaException(lua.ToString(-1, false));
             lua.PushCFunction(Keep(new KeraLua.LuaFunction(Gc)));
             lua.PushCFunction(Keep(new KeraLua.LuaFunction(ToStr)));
-            lua.Call(2, 1);
+            lua.PushCFunction(Keep(new KeraLua.LuaFunction(Field)));
+            lua.Call(3, 1);
             rt = lua.Ref(LuaRegistry.Index);
             foreach (Type t in BinderTypes(Assembly.GetCallingAssembly()))
             {
@@ -203,6 +205,19 @@ return rt
             {
                 s.PushString(e.Message);
             }
+            return 1;
+        }
+
+        // __index of a Vector3 or Color: its float field named by the key, else nil.
+        static int Field(IntPtr l)
+        {
+            var s = Lua.FromIntPtr(l);
+            object o = LuaObject.toObject(l, 1);
+            var f = o != null && s.Type(2) == LuaType.String ? o.GetType().GetField(s.ToString(2, false), BindingFlags.Public | BindingFlags.Instance) : null;
+            if (f != null && f.FieldType == typeof(float))
+                s.PushNumber((float)f.GetValue(o));
+            else
+                s.PushNil();
             return 1;
         }
 
