@@ -322,8 +322,8 @@ public class GZPokerAI : MonoBehaviour
         //其他玩家所有牌组合
         List<Pattern> oppMatchs = new List<Pattern>();
         PatternPlayer ptrPlayer = player.Next;
-        // Smallest number of patterns any opponent can form. This is passed as oppSize to IsFool,
-        // so it counts patterns and not cards.
+        // Smallest number of patterns any opponent can form, and the fewest cards any opponent
+        // holds. The card count is passed as oppSize to IsFool.
         int playerNextMathNum = -1;
         int playerNextMinCardNum = -1;
         while (!ptrPlayer.Equals(player))
@@ -385,7 +385,7 @@ public class GZPokerAI : MonoBehaviour
             AIPattern ap = new AIPattern(p);
             ap.Win = win;
             ap.Lose = lose;
-            if (IsFool(ap.pattern, playerNextMathNum))
+            if (IsFool(ap.pattern, playerNextMinCardNum))
             {
                 ap.Lose = 1000;
             }
@@ -668,7 +668,7 @@ public class GZPokerAI : MonoBehaviour
                         }
                     }
                     //胜者 则优先出牌，不再往下走
-                    if (loses >= huffs.Count - 1)
+                    if (loses >= newMiniAis.Count - 1)
                     {
                         return pp;
                     }
