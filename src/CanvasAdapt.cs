@@ -64,12 +64,12 @@ public class CanvasAdapt : MonoBehaviour {
         // ret is linear in the screen aspect: 0 (match width) at minWidth/minHeight and 1 (match
         // height) at maxWidth/maxHeight. With the defaults, 4:3 gives 0, 2436/1125 gives 1 and 16:9
         // gives about 0.53. Aspects past either end go beyond 0 or 1.
-        float minRationsh1 = maxWidth / maxHeight;
-        float minRationsh2 = minWidth / minHeight;
+        float maxRatio = maxWidth / maxHeight;
+        float minRatio = minWidth / minHeight;
 
         // 0 = 宽度对齐 ; 1 = 高度对齐
 
-        float ret = (1.0f * (minRationsh2 - ratio) + 0.0f * (ratio - minRationsh1)) / (minRationsh2 - minRationsh1);
+        float ret = (1.0f * (minRatio - ratio) + 0.0f * (ratio - maxRatio)) / (minRatio - maxRatio);
 
         return ret;
     }

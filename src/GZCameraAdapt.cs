@@ -35,13 +35,13 @@ public class GZCameraAdapt : MonoBehaviour
 
         // Only screens narrower than the design aspect change the size, which keeps the design
         // width in view; wider screens keep DesignSize.
-        if (((float)Screen.width / (float)Screen.height) < (DesignWidth / DesignHeight))
+        if (((float)Screen.width / Screen.height) < (DesignWidth / DesignHeight))
         {
-            new_size = ((DesignWidth / (float)Screen.width)
-                        * (((float)Screen.height * 0.5f) / (float)pixelsPerUnit));
+            new_size = ((DesignWidth / Screen.width)
+                        * ((Screen.height * 0.5f) / pixelsPerUnit));
             // With the defaults on a 960x720 screen: (1280/960)*(360/100) = 4.8, then 5*4.8/3.6 ≈
             // 6.67.
-            new_size = DesignSize * new_size / ((float)DesignHeight * 0.5f / (float)pixelsPerUnit);
+            new_size = DesignSize * new_size / (DesignHeight * 0.5f / pixelsPerUnit);
         }
         cam.orthographicSize = new_size;
     }
