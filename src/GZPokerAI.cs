@@ -324,16 +324,16 @@ public class GZPokerAI : MonoBehaviour
         PatternPlayer ptrPlayer = player.Next;
         // Smallest number of patterns any opponent can form, and the fewest cards any opponent
         // holds. The card count is passed as oppSize to IsFool.
-        int playerNextMathNum = -1;
+        int playerNextMatchNum = -1;
         int playerNextMinCardNum = -1;
         while (!ptrPlayer.Equals(player))
         {
             List<Pattern> others = GetAllPatterns(ptrPlayer.HandCard);
             oppMatchs.AddRange(others);
             // The first opponent sets the value, and later opponents only lower it.
-            if (playerNextMathNum < 0 || playerNextMathNum > others.Count)
+            if (playerNextMatchNum < 0 || playerNextMatchNum > others.Count)
             {
-                playerNextMathNum = others.Count;
+                playerNextMatchNum = others.Count;
             }
             if (playerNextMinCardNum < 0 || playerNextMinCardNum > ptrPlayer.HandCard.Size())
             {
@@ -493,7 +493,7 @@ public class GZPokerAI : MonoBehaviour
 
 
         //其他玩家最小手牌数
-        int playerMinPoints = -1;
+        int playerMinCardNum = -1;
         int playerMinWeightOrder = -1;
         bool force = false; //强出牌
         // Find the opponent with the fewest cards and that player's lowest card weight. Ties keep
@@ -501,9 +501,9 @@ public class GZPokerAI : MonoBehaviour
         for (PatternPlayer ptrPlayer = player.Next; ptrPlayer != player; ptrPlayer = ptrPlayer.Next)
         {
             //记录其他玩家手中最少牌
-            if (playerMinPoints < 0 || playerMinPoints > ptrPlayer.HandCard.Size())
+            if (playerMinCardNum < 0 || playerMinCardNum > ptrPlayer.HandCard.Size())
             {
-                playerMinPoints = ptrPlayer.HandCard.Size();
+                playerMinCardNum = ptrPlayer.HandCard.Size();
                 playerMinWeightOrder = -1;
                 foreach(Card c in ptrPlayer.HandCard.GetCards())
                 {
@@ -548,13 +548,12 @@ public class GZPokerAI : MonoBehaviour
             // Win over loss ratio, scaled so integer division keeps precision. Example: win 6,
             // lost 2 gives 6*10000/3 = 20000.
             int recommendValueTmp = win * 10000 / (lost + 1);
-            int recommendValueTmpRaw = recommendValueTmp;
             //都只剩4张牌 且能一次出完 最大策略为打小 回头能得到优势
-            if (playerMinPoints <= 3)
+            if (playerMinCardNum <= 3)
             {
                 if ((pap.pattern.FirstValueCard.WeightOrder > playerMinWeightOrder &&
-                    pap.pattern.Size() <= playerMinPoints) ||
-                   (pap.pattern.Size() > playerMinPoints))
+                    pap.pattern.Size() <= playerMinCardNum) ||
+                   (pap.pattern.Size() > playerMinCardNum))
                 {
                     recommendValueTmp += 10000;
                 }
@@ -591,7 +590,7 @@ public class GZPokerAI : MonoBehaviour
         }
 
         //策略最好的一手牌
-        List<AIPattern> huffs = GetAiPattern(player);
+        List<AIPattern> allAis = GetAiPattern(player);
 
         //策略适应中最基本的牌型 也就是自己出牌也会按最佳策略出
         int pwTotal = 0;
@@ -605,15 +604,15 @@ public class GZPokerAI : MonoBehaviour
             pwLose += pap.Lose;
         }
         //最小手牌方所拥有的牌
-        int playerMinPoints = -1;
+        int playerMinCardNum = -1;
         int playerMinWeightOrder = -1;
         bool force = false; //强出牌
         for (PatternPlayer ptrPlayer = player.Next; ptrPlayer != player; ptrPlayer = ptrPlayer.Next)
         {
             //记录其他玩家手中最少牌
-            if (playerMinPoints < 0 || playerMinPoints > ptrPlayer.HandCard.Size())
+            if (playerMinCardNum < 0 || playerMinCardNum > ptrPlayer.HandCard.Size())
             {
-                playerMinPoints = ptrPlayer.HandCard.Size();
+                playerMinCardNum = ptrPlayer.HandCard.Size();
                 playerMinWeightOrder = -1;
                 foreach (Card c in ptrPlayer.HandCard.GetCards())
                 {
@@ -627,10 +626,8 @@ public class GZPokerAI : MonoBehaviour
 
 
         AIPattern recommend = null;
-        int increment = 0;
-        int incrementCurr = 0;
         int incrementMax = 0;
-        foreach (AIPattern pap in huffs)
+        foreach (AIPattern pap in allAis)
         {
             Pattern pp = pap.pattern;
             Pattern opp = discardPattern;
@@ -656,19 +653,19 @@ public class GZPokerAI : MonoBehaviour
                 PatternPlayer newPlayer = GetPlayerClone(player);
                 newPlayer.RemoveCards(pp);
                 List<AIPattern> newMiniAis = GetMinAiPattern(newPlayer);
-                //修改huff中的为统一出牌策略
+                //修改allAis中的为统一出牌策略
                 if (pap.Lose == 0)
                 {
-                    int loses = 0;
+                    int winNum = 0;
                     foreach (AIPattern pap2 in newMiniAis)
                     {
                         if (pap2.Lose == 0)
                         {
-                            loses++;
+                            winNum++;
                         }
                     }
                     //胜者 则优先出牌，不再往下走
-                    if (loses >= newMiniAis.Count - 1)
+                    if (winNum >= newMiniAis.Count - 1)
                     {
                         return pp;
                     }
@@ -683,14 +680,14 @@ public class GZPokerAI : MonoBehaviour
                 // Positive when the play leaves a hand with fewer losses than now.
                 int incrementTmp = pwLose - ls;
 
-                if (playerMinPoints <= 3)
+                if (playerMinCardNum <= 3)
                 {
-                    if ((pp.Size() <= playerMinPoints && pp.FirstValueCard.WeightOrder > playerMinWeightOrder) || (pp.Size() > playerMinPoints))
+                    if ((pp.Size() <= playerMinCardNum && pp.FirstValueCard.WeightOrder > playerMinWeightOrder) || (pp.Size() > playerMinCardNum))
                         incrementTmp += pp.FirstValueCard.WeightOrder * pp.Size();
                     force = true;
                 }
 
-                if (IsFool(pp, playerMinPoints))
+                if (IsFool(pp, playerMinCardNum))
                 {
                     incrementTmp += pp.FirstValueCard.WeightOrder * pp.Size();
                     force = true;
