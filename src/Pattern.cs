@@ -80,8 +80,8 @@ public class Double2PatternMatch : PatternMatch
         {
             if (cards[i].Point == 2 && cards[i - 1].Point == 2)
             {
-                int[] ints = new int[] { cards[i - 1].Id, cards[i].Id };
-                Pattern p = new Pattern(new CardGroup(ints), this);
+                int[] ids = new int[] { cards[i - 1].Id, cards[i].Id };
+                Pattern p = new Pattern(new CardGroup(ids), this);
                 ret.Add(p);
                 break;
             }
@@ -154,64 +154,64 @@ public class FourPairPatternMatch : PatternMatch
         // Builds on the pair list, which has one pair per point in rising order. Runs are found
         // over pair slots, stepping 2 through the flattened list.
         List<Pattern> pairsAll = new PairPatternMatch().GetPatterns(cardGroup);
-        List<Card> cardsTmp = new List<Card>();
+        List<Card> pairCards = new List<Card>();
         for (int i = 0; i < pairsAll.Count; ++i)
         {
             List<Card> pc = pairsAll[i].GetCards();
-            cardsTmp.Add(pc[0]);
-            cardsTmp.Add(pc[1]);
+            pairCards.Add(pc[0]);
+            pairCards.Add(pc[1]);
         }//打平
-        List<List<Card>> paires = new List<List<Card>>();
-        int pp = 1;
-        for (int i = 3; i < cardsTmp.Count; i += 2)
+        List<List<Card>> runs = new List<List<Card>>();
+        int pairCount = 1;
+        for (int i = 3; i < pairCards.Count; i += 2)
         {
             // Slot i is the second card of a pair. Two pairs are consecutive when their points
             // differ by 1.
-            if (cardsTmp[i].Point == cardsTmp[i - 2].Point + 1)
+            if (pairCards[i].Point == pairCards[i - 2].Point + 1)
             {
-                pp++;
+                pairCount++;
                 // A run that reaches the end of the list is emitted here, because no break follows
                 // it.
-                if (i == cardsTmp.Count - 1 && pp >= 4)
+                if (i == pairCards.Count - 1 && pairCount >= 4)
                 {
                     List<Card> line = new List<Card>();
-                    for (int j = i - pp * 2 + 1; j <= i; ++j)
+                    for (int j = i - pairCount * 2 + 1; j <= i; ++j)
                     {
-                        line.Add(cardsTmp[j]);
+                        line.Add(pairCards[j]);
                     }
-                    paires.Add(line);
+                    runs.Add(line);
                 }
             }
             else
             {
-                if (pp >= 4)
+                if (pairCount >= 4)
                 {
                     List<Card> line = new List<Card>();
-                    // The run ended before slot i's pair. Example: pp 4 at i 9 copies indices 0
-                    // through 7.
-                    for (int j = i - pp * 2 - 1; j < i - 1; ++j)
+                    // The run ended before slot i's pair. Example: pairCount 4 at i 9 copies indices
+                    // 0 through 7.
+                    for (int j = i - pairCount * 2 - 1; j < i - 1; ++j)
                     {
-                        line.Add(cardsTmp[j]);
+                        line.Add(pairCards[j]);
                     }
-                    paires.Add(line);
+                    runs.Add(line);
                 }
-                pp = 1;
+                pairCount = 1;
             }
         }
 
         //构造牌型
-        for (int i = 0; i < paires.Count; ++i)
+        for (int i = 0; i < runs.Count; ++i)
         {
             // Emits every window of 4 consecutive pairs in a run. A run of 5 pairs gives 2
             // overlapping patterns.
-            for (int j = 7; j < paires[i].Count; j += 2)
+            for (int j = 7; j < runs[i].Count; j += 2)
             {
-                int[] sol = new int[8];
+                int[] ids = new int[8];
                 for (int k = 0; k < 8; ++k)
                 {
-                    sol[k] = paires[i][j - 7 + k].Id;
+                    ids[k] = runs[i][j - 7 + k].Id;
                 }
-                Pattern p = new Pattern(new CardGroup(sol), this);
+                Pattern p = new Pattern(new CardGroup(ids), this);
                 ret.Add(p);
             }
         }
@@ -292,30 +292,30 @@ public class FourPatternMatch : PatternMatch
         if (cardGroup.Size() < 4)
             return ret;
         List<Card> cardsByWeight = cardGroup.GetCardsByWeight();
-        int pair = 1;
+        int sameCount = 1;
         // Counts runs of equal points. A run of 4 or more gives one Four from its last four cards,
         // so 5 of a kind gives only one.
         for (int i = 1; i < cardsByWeight.Count; ++i)
         {
             if (cardsByWeight[i].Point == cardsByWeight[i - 1].Point)
             {
-                pair++;
-                if (i == cardsByWeight.Count - 1 && pair >= 4)
+                sameCount++;
+                if (i == cardsByWeight.Count - 1 && sameCount >= 4)
                 {
-                    int[] d = new int[] { cardsByWeight[i - 3].Id, cardsByWeight[i - 2].Id, cardsByWeight[i - 1].Id, cardsByWeight[i].Id };
-                    Pattern p1 = new Pattern(new CardGroup(d), this);
+                    int[] ids = new int[] { cardsByWeight[i - 3].Id, cardsByWeight[i - 2].Id, cardsByWeight[i - 1].Id, cardsByWeight[i].Id };
+                    Pattern p1 = new Pattern(new CardGroup(ids), this);
                     ret.Add(p1);
                 }
             }
             else
             {
-                if (pair >= 4)
+                if (sameCount >= 4)
                 {
-                    int[] d = new int[] { cardsByWeight[i - 4].Id, cardsByWeight[i - 3].Id, cardsByWeight[i - 2].Id, cardsByWeight[i - 1].Id };
-                    Pattern p = new Pattern(new CardGroup(d), this);
+                    int[] ids = new int[] { cardsByWeight[i - 4].Id, cardsByWeight[i - 3].Id, cardsByWeight[i - 2].Id, cardsByWeight[i - 1].Id };
+                    Pattern p = new Pattern(new CardGroup(ids), this);
                     ret.Add(p);
                 }
-                pair = 1;
+                sameCount = 1;
             }
         }
         return ret;
@@ -382,31 +382,31 @@ public class PairPatternMatch : PatternMatch
         if (cardGroup.Size() < 2)
             return ret;
         List<Card> cardsByWeight = cardGroup.GetCardsByWeight();
-        int pair = 1;
+        int sameCount = 1;
         for (int i = 1; i < cardsByWeight.Count; ++i)
         {
             // 2s are excluded here, so a pair of 2s is only ever a Double2.
             if (cardsByWeight[i].Point == cardsByWeight[i - 1].Point && cardsByWeight[i].Point != 2)
             {
-                pair++;
+                sameCount++;
                 // At most one pair per point. Three of a kind gives a single pair from its top two
                 // cards.
-                if (i == cardsByWeight.Count - 1 && pair >= 2)
+                if (i == cardsByWeight.Count - 1 && sameCount >= 2)
                 {
-                    int[] d = new int[] { cardsByWeight[i - 1].Id, cardsByWeight[i].Id };
-                    Pattern p1 = new Pattern(new CardGroup(d), this);
+                    int[] ids = new int[] { cardsByWeight[i - 1].Id, cardsByWeight[i].Id };
+                    Pattern p1 = new Pattern(new CardGroup(ids), this);
                     ret.Add(p1);
                 }
             }
             else
             {
-                if (pair >= 2)
+                if (sameCount >= 2)
                 {
-                    int[] d = new int[] { cardsByWeight[i - 2].Id, cardsByWeight[i - 1].Id };
-                    Pattern p = new Pattern(new CardGroup(d), this);
+                    int[] ids = new int[] { cardsByWeight[i - 2].Id, cardsByWeight[i - 1].Id };
+                    Pattern p = new Pattern(new CardGroup(ids), this);
                     ret.Add(p);
                 }
-                pair = 1;
+                sameCount = 1;
             }
         }
         return ret;
